@@ -1,0 +1,19 @@
+using UnityEngine;
+using FMODUnity;
+using Galnefen;
+
+namespace BeastBreaker.Data
+{
+    /// <summary>
+    /// Ambience tracks, one per setting.
+    /// </summary>
+    public enum AmbienceTrack
+    {
+        Forest,
+        Beach,
+        Desert,
+        Swamp,
+        Castle,
+        Mountain
+    }
+}
