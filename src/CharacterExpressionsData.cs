@@ -3,7 +3,6 @@ using BeastBreaker.Data;
 using System;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
-using UnityEngine.ResourceManagement.AsyncOperations;
 
 namespace BeastBreaker
 {
@@ -13,6 +12,21 @@ namespace BeastBreaker
      */
     public class CharacterExpressionAttribute : PropertyAttribute
     { }
+
+    /// <summary>
+    /// Shows the field in the inspector only while the named enum field holds one of the values.
+    /// </summary>
+    public class ShowIfEnumAttribute : PropertyAttribute
+    {
+        public readonly string fieldName;
+        public readonly string[] values;
+
+        public ShowIfEnumAttribute(string fieldName, params string[] values)
+        {
+            this.fieldName = fieldName;
+            this.values = values;
+        }
+    }
 
     /// <summary>
     /// Concrete non-generic subclass so Unity can serialize the generic dictionary in the

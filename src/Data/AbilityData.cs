@@ -1,4 +1,3 @@
-using BeastBreaker.Battle;
 using BeastBreaker.Data;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

@@ -1,4 +1,3 @@
-using BeastBreaker.Battles;
 using UnityEngine;
 using Galnefen.AssetManagement;
 

@@ -1,5 +1,4 @@
 using BeastBreaker.AssetManagement;
-using BeastBreaker.Battles;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using Galnefen.AssetManagement;

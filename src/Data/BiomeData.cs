@@ -1,7 +1,6 @@
 using JetBrains.Annotations;
 using System;
 using BeastBreaker.AssetManagement;
-using BeastBreaker.Data.Condensed;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.Serialization;

@@ -21,17 +21,17 @@ namespace BeastBreaker.Data.AvatarEquipment
                 case HammerPart part:
                     switch (part.partType)
                     {
-                        case HammerPart.PartType.Hammer:
+                        case HammerPart.PartType.Head:
                             // The slots come from the component enum's values, so each pair covers
                             // the matching component positions.
-                            weapons[(int) HammerComponentType.Head] = part;
-                            weapons[(int) HammerComponentType.Handle] = part;
+                            weapons[(int) HammerComponentType.Face] = part;
+                            weapons[(int) HammerComponentType.Spike] = part;
                             break;
 
-                        // Any part type other than Hammer takes grip and pommel.
+                        // Any part type other than Head, the haft, takes shaft and grip.
                         default:
+                            weapons[(int) HammerComponentType.Shaft] = part;
                             weapons[(int) HammerComponentType.Grip] = part;
-                            weapons[(int) HammerComponentType.Pommel] = part;
                             break;
                     }
                     break;

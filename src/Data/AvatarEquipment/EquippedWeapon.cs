@@ -30,17 +30,17 @@ namespace BeastBreaker.Data.AvatarEquipment
             }
             else if (weapon is SwordShieldPart weaponPart)
             {
-                // A sword-type part takes both the first sword and the first shield slot; any
-                // other part type takes the second pair.
-                if (weaponPart.partType == SwordShieldPartType.Sword)
+                // A sword part takes the hilt and blade slots; any other part type, the shield,
+                // takes the plate and boss.
+                if (weaponPart.partType == SwordShieldPart.PartType.Sword)
                 {
-                    weapons[(int)SwordComponentType.Sword1] = weaponPart;
-                    weapons[(int)SwordComponentType.Shield1] = weaponPart;
+                    weapons[(int)SwordComponentType.Hilt] = weaponPart;
+                    weapons[(int)SwordComponentType.Blade] = weaponPart;
                 }
                 else
                 {
-                    weapons[(int)SwordComponentType.Sword2] = weaponPart;
-                    weapons[(int)SwordComponentType.Shield2] = weaponPart;
+                    weapons[(int)SwordComponentType.Plate] = weaponPart;
+                    weapons[(int)SwordComponentType.Boss] = weaponPart;
                 }
             }
             else if (weapon is SwordShieldComponent swordPartComponent)

@@ -26,7 +26,7 @@ namespace BeastBreaker.Data.Equipment
 
         public override IEnumerable<int> GetAllSlots()
         {
-            yield return (int)DaggerComponentType.DaggerBlade;
+            yield return (int)DaggerComponentType.Dagger;
             yield return (int)DaggerComponentType.Belt;
             yield return (int)DaggerComponentType.Knife;
             yield return (int)DaggerComponentType.Knife;

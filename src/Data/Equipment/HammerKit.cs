@@ -26,7 +26,7 @@ namespace BeastBreaker.Data.Equipment
         /// </summary>
         public override IEnumerable<int> GetAllSlots()
         {
-            yield return (int)HammerComponentType.Haft;
+            yield return (int)HammerComponentType.Shaft;
             yield return (int)HammerComponentType.Grip;
             yield return (int)HammerComponentType.Face;
             yield return (int)HammerComponentType.Spike;

@@ -39,7 +39,7 @@ namespace BeastBreaker.Data.Equipment
                     yield return (int)HammerComponentType.Spike;
                     break;
                 case PartType.Haft:
-                    yield return (int)HammerComponentType.Haft;
+                    yield return (int)HammerComponentType.Shaft;
                     yield return (int)HammerComponentType.Grip;
                     break;
             }
@@ -55,7 +55,7 @@ namespace BeastBreaker.Data.Equipment
             {
                 // A component conflicts when its slot belongs to this part type.
                 bool head = (partType == PartType.Head && (comp.compType == HammerComponentType.Face || comp.compType == HammerComponentType.Spike));
-                bool handle = (partType == PartType.Haft && (comp.compType == HammerComponentType.Haft || comp.compType == HammerComponentType.Grip));
+                bool handle = (partType == PartType.Haft && (comp.compType == HammerComponentType.Shaft || comp.compType == HammerComponentType.Grip));
                 return head || handle;
             }
 
