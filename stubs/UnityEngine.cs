@@ -1,7 +1,6 @@
 // Stand-in for the game engine (UnityEngine, UnityEngine.Serialization, UnityEngine.Scripting): only
 // the members that the game's scripts call, so they build and run outside the engine.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -56,17 +55,12 @@ namespace UnityEngine
         public static Color black => new Color(0f, 0f, 0f);
     }
 
+    /// <summary>
+    /// Nothing evaluates a curve here, so the stand-in keeps no keys.
+    /// </summary>
     public class AnimationCurve
     {
-        public readonly List<(float time, float value)> keys = new List<(float time, float value)>();
-
-        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            var curve = new AnimationCurve();
-            curve.keys.Add((timeStart, valueStart));
-            curve.keys.Add((timeEnd, valueEnd));
-            return curve;
-        }
+        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd) => new AnimationCurve();
     }
 
     public static class Debug
