@@ -39,12 +39,12 @@ namespace Tests
         public void SwordAndShieldPartsFillTheirOwnPairOfSlots()
         {
             var sword = Piece<SwordShieldPart>("Sword");
-            sword.bladePlateAbility = Ability("Sword 1");
-            sword.hiltBossAbility = Ability("Sword 2");
+            sword.bladePlateAbility = Ability("Blade");
+            sword.hiltBossAbility = Ability("Hilt");
             var shield = Piece<SwordShieldPart>("Shield");
             shield.partType = SwordShieldPart.PartType.Shield;
-            shield.bladePlateAbility = Ability("Shield 1");
-            shield.hiltBossAbility = Ability("Shield 2");
+            shield.bladePlateAbility = Ability("Plate");
+            shield.hiltBossAbility = Ability("Boss");
             var boss = Piece<SwordShieldComponent>("Boss Component");
             boss.compType = SwordComponentType.Boss;
 
@@ -60,7 +60,7 @@ namespace Tests
             Assert.Same(shield, swords.GetWeapon(SwordComponentType.Plate, 0));
             Assert.Same(boss, swords.GetWeapon(SwordComponentType.Boss, 0));
             Assert.True(equipment.IsCurrentWeaponValid());
-            Assert.Equal(new[] { (0, 0, "Sword 1"), (1, 0, "Sword 2"), (2, 0, "Shield 1"), (3, 0, "Shield 2") }, Slots(WeaponType.Sword));
+            Assert.Equal(new[] { (1, 0, "Blade"), (0, 0, "Hilt"), (2, 0, "Plate"), (3, 0, "Boss") }, Slots(WeaponType.Sword));
         }
 
         [Fact]

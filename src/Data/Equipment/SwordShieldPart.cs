@@ -27,7 +27,8 @@ namespace BeastBreaker.Data.Equipment
 		public override EquipmentSize size => EquipmentSize.Medium;
 
 		/// <summary>
-		/// Order lines up with the slot pairs: first ability with slot 0 or 2, second with 1 or 3.
+		/// Order lines up with the slot pairs: first ability with the blade (1) or plate (2) slot,
+		/// second with the hilt (0) or boss (3).
 		/// </summary>
 		public override IEnumerable<AbilityData> GetAllAbilities()
 		{
@@ -41,8 +42,8 @@ namespace BeastBreaker.Data.Equipment
 			switch (partType)
 			{
 				case PartType.Sword:
-					yield return 0;
 					yield return 1;
+					yield return 0;
 					break;
 
 				case PartType.Shield:
