@@ -95,6 +95,21 @@ namespace UnityEngine
         public static void InitState(int seed) => generator = new System.Random(seed);
 
         /// <summary>
+        /// The state is the generator itself. InitState puts a new one in its place, so setting a
+        /// state saved before that goes on from where the saved one left off.
+        /// </summary>
+        public static State state
+        {
+            get => new State { generator = generator };
+            set => generator = value.generator;
+        }
+
+        public struct State
+        {
+            internal System.Random generator;
+        }
+
+        /// <summary>
         /// The upper bound is excluded; an empty range gives the lower bound.
         /// </summary>
         public static int Range(int minInclusive, int maxExclusive)

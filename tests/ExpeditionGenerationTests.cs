@@ -101,6 +101,23 @@ namespace Tests
         }
 
         [Fact]
+        public async Task ASecondExpeditionFindsTheFreeNameInABiomeWithTwoNames()
+        {
+            var avatar = new AvatarData();
+            for (var i = 0; i < 50; i++)
+            {
+                var biome = Biome($"Small {i}", Entry("Boar", BeastSpecies.Boar), Entry("Frog", BeastSpecies.Frog));
+                biome.locationNames = biome.locationNames.Take(2).ToArray();
+                biome.locationCount = 1000000;
+                avatar.currentBiomes.Add(biome);
+            }
+
+            await avatar.GenerateAvailableExpeditions(beastLevels);
+
+            Assert.Equal(100, avatar.availableExpeditions.Count);
+        }
+
+        [Fact]
         public async Task WithNoFreePinGenerationThrowsAfterAThousandTries()
         {
             var avatar = new AvatarData();

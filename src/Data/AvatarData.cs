@@ -260,10 +260,12 @@ namespace BeastBreaker.Data
                 chosenLocationName = biomeData.locationNames.PickRandomFromArray();
 
                 // Seeding from the name keeps the pin for a given location name the same within a
-                // run. It also reseeds the global Random, so every later Random call follows from
-                // this seed.
+                // run. The global Random's state is restored afterwards, so later picks do not
+                // follow from this seed.
+                var randomState = UnityEngine.Random.state;
                 UnityEngine.Random.InitState(chosenLocationName.GetHashCode());
                 chosenPinIndex = UnityEngine.Random.Range(0, biomeData.locationCount);
+                UnityEngine.Random.state = randomState;
 
                 if (++tries > 999)
                 {
