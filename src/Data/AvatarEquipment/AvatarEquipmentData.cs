@@ -380,9 +380,9 @@ namespace BeastBreaker.Data.AvatarEquipment
         }
         public void RemoveFromArmorInventory(ArmorSetData armorSetData)
         {
-            // Removing the worn set unequips it, but the equipped charms are kept.
+            // Removing the worn set unequips it, and its charms with it.
             if (equippedArmorSet == armorSetData)
-                equippedArmorSet = null;
+                UnequipArmor();
             armorInventory.Remove(armorSetData);
         }
         public void AddToSnailInventory(SnailCharmData snailCharmData)
