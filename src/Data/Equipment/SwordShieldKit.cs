@@ -33,10 +33,10 @@ namespace BeastBreaker.Data.Equipment
 		/// </summary>
 		public override IEnumerable<int> GetAllSlots()
 		{
-			yield return 0;
-			yield return 1;
-			yield return 2;
-			yield return 3;
+			yield return (int)SwordComponentType.Hilt;
+			yield return (int)SwordComponentType.Blade;
+			yield return (int)SwordComponentType.Plate;
+			yield return (int)SwordComponentType.Boss;
 		}
 	}
 }

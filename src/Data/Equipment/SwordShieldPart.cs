@@ -42,13 +42,13 @@ namespace BeastBreaker.Data.Equipment
 			switch (partType)
 			{
 				case PartType.Sword:
-					yield return 1;
-					yield return 0;
+					yield return (int)SwordComponentType.Blade;
+					yield return (int)SwordComponentType.Hilt;
 					break;
 
 				case PartType.Shield:
-					yield return 2;
-					yield return 3;
+					yield return (int)SwordComponentType.Plate;
+					yield return (int)SwordComponentType.Boss;
 					break;
 			}
 		}
