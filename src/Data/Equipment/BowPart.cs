@@ -58,9 +58,9 @@ namespace BeastBreaker.Data.Equipment
             else if (weapon is BowComponent comp)
             {
                 // A component conflicts when the part already covers its slot.
-                bool quiver = (partType == PartType.Bow && (comp.compType == BowComponentType.Haft || comp.compType == BowComponentType.String));
-                bool arrow = (partType == PartType.Quiver && comp.compType == BowComponentType.Arrow);
-                return quiver || arrow;
+                bool bow = (partType == PartType.Bow && (comp.compType == BowComponentType.Haft || comp.compType == BowComponentType.String));
+                bool quiver = (partType == PartType.Quiver && comp.compType == BowComponentType.Arrow);
+                return bow || quiver;
             }
 
             return true;
