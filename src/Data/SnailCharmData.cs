@@ -19,12 +19,11 @@ namespace BeastBreaker.Data
 		/// </summary>
 		public TooltipDetail GetTooltipDetail()
 		{
-			var detail = new TooltipDetail()
+			return new TooltipDetail()
 			{
 				title = displayName,
 				description = description
 			};
-			return detail;
 		}
 	}
 }

@@ -279,13 +279,11 @@ namespace BeastBreaker.Data.AvatarEquipment
             {
                 foreach (var data in weapon.GetAllAbilities())
                 {
-                    var ability = new AbilityDataInstance
+                    instances.Add(new AbilityDataInstance
                     {
                         data = data,
                         isUpgraded = IsAbilityUpgraded(weapon, data)
-                    };
-
-                    instances.Add(ability);
+                    });
                 }
             }
 

@@ -160,11 +160,9 @@ namespace BeastBreaker.Data.AvatarEquipment
         public List<EquippedWeaponSlot> GetEquippedSlots(AvatarEquipmentData equipmentData)
         {
             List<EquippedWeaponSlot> result = new List<EquippedWeaponSlot>();
-            IEnumerable<Weapon> equippedWeapons = GetAllWeapons();
-
             Dictionary<int, int> slotCounter = new Dictionary<int, int>();
 
-            foreach (Weapon weapon in equippedWeapons)
+            foreach (Weapon weapon in GetAllWeapons())
             {
                 bool isUpgraded = equipmentData.IsEquipmentUpgraded(weapon);
                 bool isWeaponNew = equipmentData.IsWeaponNew(weapon);
@@ -179,7 +177,7 @@ namespace BeastBreaker.Data.AvatarEquipment
                     if (!slotCounter.ContainsKey(slots[i]))
                         slotCounter[slots[i]] = 0;
 
-                    var equippedWeaponSlot = new EquippedWeaponSlot
+                    result.Add(new EquippedWeaponSlot
                     {
                         slot = slots[i],
                         index = slotCounter[slots[i]],
@@ -187,8 +185,7 @@ namespace BeastBreaker.Data.AvatarEquipment
                         weapon = weapon,
                         isWeaponUpgraded = isUpgraded,
                         isWeaponNew = isWeaponNew
-                    };
-                    result.Add(equippedWeaponSlot);
+                    });
 
                     slotCounter[slots[i]]++;
                 }

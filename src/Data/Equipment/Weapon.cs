@@ -67,13 +67,11 @@ namespace BeastBreaker.Data.Equipment
 
 			foreach (var data in GetAllAbilities())
 			{
-				var ability = new AbilityDataInstance
+				abilityInstances.Add(new AbilityDataInstance
 				{
 					data = data,
 					isUpgraded = isUpgraded && GetUpgradedAbility() == data
-				};
-
-				abilityInstances.Add(ability);
+				});
 			}
 
 			return abilityInstances;
