@@ -76,7 +76,6 @@ namespace UnityEngine
 
     public static class Mathf
     {
-        public static float Floor(float f) => (float)Math.Floor(f);
 
         public static int FloorToInt(float f) => (int)Math.Floor(f);
 

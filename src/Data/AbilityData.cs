@@ -81,9 +81,8 @@ namespace BeastBreaker.Data
             public string GetText(bool isUpgraded)
             {
                 // Upgraded text is used only when it has visible characters; otherwise the base
-                // text is shown. The whitespace check alone covers the empty case.
+                // text is shown.
                 return isUpgraded && 
-                    !string.IsNullOrEmpty(upgradedText) && 
                     !string.IsNullOrWhiteSpace(upgradedText) ? upgradedText : 
                     text;
             }

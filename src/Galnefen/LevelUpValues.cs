@@ -38,7 +38,7 @@ namespace Galnefen
             LevelUpValues values = new LevelUpValues();
             // Integer division already floors, so totalXp 250 and xpPerLevel 100 give 2 here
             // before the 1-based shift.
-            values.level = (int)Mathf.Floor(totalXp / xpPerLevel);
+            values.level = totalXp / xpPerLevel;
             if (levelCap != -1 && values.level > levelCap)
             {
                 values.level = levelCap;
