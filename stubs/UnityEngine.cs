@@ -76,7 +76,6 @@ namespace UnityEngine
 
     public static class Mathf
     {
-
         public static int FloorToInt(float f) => (int)Math.Floor(f);
 
         public static int Min(int a, int b) => a < b ? a : b;
