@@ -19,7 +19,7 @@ namespace BeastBreaker.Data
         Twin = 9,
         Umbra = 10,
         /// <summary>
-        /// Skips 11, which None takes, so sprite indices stay contiguous.
+        /// Skips 11, which None takes.
         /// </summary>
         ShadowCinnabar = 12
     }
